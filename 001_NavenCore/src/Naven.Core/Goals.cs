@@ -1,0 +1,9 @@
+namespace Naven.Core
+{
+    public enum Goals
+    {
+        RESOLVE_DEPENDENCIES,
+        COMPILE,
+        TEST
+    }
+}

@@ -1,0 +1,7 @@
+namespace Naven.Core
+{
+    public interface ICompilationUnit
+    {
+        string GetCompilationUnitPath(BuildOptions opts);
+    }
+}

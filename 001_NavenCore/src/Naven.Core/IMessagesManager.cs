@@ -1,0 +1,9 @@
+namespace Naven.Core
+{
+    public interface IMessagesManager
+    {
+        void RaiseMessage(IMessage msg);
+
+        bool HasErrors();
+    }
+}

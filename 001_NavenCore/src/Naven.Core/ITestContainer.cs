@@ -1,0 +1,7 @@
+namespace Naven.Core
+{
+    public interface ITestContainer
+    {
+        string GetTestContainerPath(BuildOptions opts);
+    }
+}

@@ -1,0 +1,8 @@
+namespace Naven.Core
+{
+    public interface ITester
+    {
+        void Test(ITestContainer container, BuildOptions opts);
+        void AfterTests(BuildOptions opts);
+    }
+}

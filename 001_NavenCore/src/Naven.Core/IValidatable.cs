@@ -1,0 +1,7 @@
+namespace Naven.Core
+{
+    public interface IValidatable
+    {
+        void Validate(BuildOptions opts);
+    }
+}
