@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Xml.Serialization;
 
 namespace Naven.Core
 {
@@ -43,6 +44,13 @@ namespace Naven.Core
 
 		public GoalChoiceGenerated() {
 		}
+	}
+
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("Xsd2Code", "3.0.0.28688")]
+	[System.Xml.Serialization.XmlRootAttribute(Namespace="http://naven.example/aom", IsNullable=true)]
+	[System.Xml.Serialization.XmlTypeAttribute(Namespace="http://naven.example/aom")]
+	public class GoalChoice : GoalChoiceGenerated
+	{
 	}
 	
 	#endregion

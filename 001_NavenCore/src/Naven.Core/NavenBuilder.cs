@@ -168,7 +168,7 @@ namespace Naven.Core
 
         public virtual bool ShouldResolve(DotNetApplication app, BuildOptions opts)
         {
-            return !opts.Messages.HasErrors() && (!opts.Goal.HasValue || opts.Goal == Goals.DEPENDENCY || opts.Goal == Goals.COMPILE || opts.Goal == Goals.TEST);
+            return !opts.Messages.HasErrors() && (!opts.Goal.HasValue || opts.Goal == Goals.RESOLVE_DEPENDENCIES || opts.Goal == Goals.COMPILE || opts.Goal == Goals.TEST);
         }
 
         public virtual bool ShouldCompile(DotNetApplication app, BuildOptions opts)

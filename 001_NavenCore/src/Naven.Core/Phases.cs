@@ -5,8 +5,8 @@ namespace Naven.Core
 	#region Phases
 
 	/// <remarks/>
-	[System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://schemas.example/aom")]
-	[System.Xml.Serialization.XmlRootAttribute(Namespace = "http://schemas.example/aom", IsNullable = true)]
+	[System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://naven.example/aom")]
+	[System.Xml.Serialization.XmlRootAttribute(Namespace = "http://naven.example/aom", IsNullable = true)]
 	[System.CodeDom.Compiler.GeneratedCodeAttribute("Xsd2Code", "3.0.0.28688")]
 	public class PhasesGenerated : INotifyPropertyChanged {
 		private Phase afterInitField;
@@ -194,8 +194,8 @@ namespace Naven.Core
 	}
 	
 	[System.CodeDom.Compiler.GeneratedCodeAttribute("Xsd2Code", "3.0.0.28688")]
-	[System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://schemas.example/aom")]
-	[System.Xml.Serialization.XmlRootAttribute(Namespace = "http://schemas.example/aom", IsNullable = true)]
+	[System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://naven.example/aom")]
+	[System.Xml.Serialization.XmlRootAttribute(Namespace = "http://naven.example/aom", IsNullable = true)]
 	public class Phases : PhasesGenerated
 	{
 		public Phases()

@@ -111,7 +111,7 @@ namespace Naven.CommandLine {
             buildOpts.Goal = Goals.TEST;
             break;
           case "resolve":
-            buildOpts.Goal = Goals.RESOLVE;
+            buildOpts.Goal = Goals.RESOLVE_DEPENDENCIES;
             break;
           default:
             throw new ArgumentException(

@@ -1,0 +1,10 @@
+namespace Calc
+{
+    public class Calculator
+    {
+        public int Add(int a, int b)
+        {
+            return a + b;
+        }
+    }
+}
