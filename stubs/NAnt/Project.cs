@@ -12,11 +12,7 @@ namespace NAnt.Core
 {
     public enum Level
     {
-        Debug,
-        Verbose,
-        Info,
-        Warning,
-        Error
+        Info
     }
 
     public class BuildException : Exception
