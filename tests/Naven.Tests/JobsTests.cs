@@ -73,14 +73,14 @@ namespace Naven.Tests
         {
             var run = Naven(WriteApp("",
                 "<AfterInit><echo message=\"temp is ${Naven.TemporaryFolder}\" /></AfterInit>"
-                + "<BeforeValidate><echo message=\"version ${Version}\" /></BeforeValidate>"
+                + "<BeforeValidate><echo message=\"version ${Version}, ${Db}\" /></BeforeValidate>"
                 + "<AfterValidate><exec program=\"sh\" commandline=\"-c\"><arg value=\"echo after validate\" /></exec></AfterValidate>"),
-                "Resolve", "/p=Version=1.2");
+                "Resolve", "/p=Version=1.2", "/p=Db=Server=calc;Database=calc");
 
             AssertInOrder(run.Output,
                 "temp is " + Path.Combine(_folder, "Temp") + "/",
                 "*** Starting phase \"Before.Validate\"... ***",
-                "version 1.2",
+                "version 1.2, Server=calc;Database=calc",
                 "Phase \"Before.Validate\" finished successfully.",
                 "*** Starting phase \"Validate\"... ***",
                 "after validate",

@@ -145,7 +145,7 @@ namespace Naven.CommandLine {
       {
         buildOpts.Properties = new PropertiesDictionary();
         foreach (string prop in Properties) {
-          var Args = prop.Split('=');
+          var Args = prop.Split(new[] { '=' }, 2);
           var curProperty = new Property();
           curProperty.Name = Args[0];
           curProperty.Value = Args[1];
