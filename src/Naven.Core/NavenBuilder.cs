@@ -1,7 +1,6 @@
 namespace Naven.Core
 {
     using System;
-    using System.Collections.Generic;
     using System.Linq;
 
     using Naven.Core.Messages;
@@ -94,11 +93,11 @@ namespace Naven.Core
             }
         }
 
-        public void CallPhaseExecutor(DotNetApplication app, BuildOptions opts, Phase beforePhase)
+        public void CallPhaseExecutor(DotNetApplication app, BuildOptions opts, Phase phase)
         {
             try
             {
-                opts.PhaseExecutor.ExecutePhase(app, opts, beforePhase);
+                opts.PhaseExecutor.ExecutePhase(app, opts, phase);
             }
             catch (Exception ex)
             {
@@ -123,7 +122,7 @@ namespace Naven.Core
 
         public virtual void Compile(DotNetApplication app, BuildOptions opts)
         {
-            var compilationUnits = app.Components.Where(x => x.Goals != null && x.Goals.Exists(y => (y as CompileGoal) != null)) as IEnumerable<Component>;
+            var compilationUnits = app.Components.Where(x => x.Goals != null && x.Goals.Exists(y => y is CompileGoal));
 
             if (compilationUnits != null)
             {
@@ -142,7 +141,7 @@ namespace Naven.Core
 
         public virtual void Test(DotNetApplication app, BuildOptions opts)
         {
-            var testContainers = app.Components.Where(x => x.Goals != null && x.Goals.Exists(y => (y as TestGoal) != null)) as IEnumerable<Component>;
+            var testContainers = app.Components.Where(x => x.Goals != null && x.Goals.Exists(y => y is TestGoal));
 
             if (testContainers != null)
             {
