@@ -46,7 +46,7 @@ namespace Naven.Core
 		}
 
 		public string GetTestContainerPath(BuildOptions opts) {
-			string assembly_name = null, 
+			string assemblyName = null, 
 				outputType = null;
 
 			using (FileStream fs = File.OpenRead(opts.GetFullPath(Path))) {
@@ -60,7 +60,7 @@ namespace Naven.Core
 									break;
 								case "AssemblyName":
 									reader.Read();
-									assembly_name = reader.Value;
+									assemblyName = reader.Value;
 									break;
 								default:
 									break;
@@ -75,13 +75,13 @@ namespace Naven.Core
 					System.IO.Path.GetDirectoryName(Path),
 					@"bin\Debug\",
 					string.Format("{0}.{1}", 
-						assembly_name, 
+						assemblyName, 
 						GetExtension(outputType)));
 						
 			return opts.GetFullPath(path);
 		}
 		
-		private object GetExtension(string outputType) {
+		private string GetExtension(string outputType) {
 			string extension = null;
 			switch (outputType.ToLower()) {
 				case "library":
