@@ -6,9 +6,9 @@ namespace Naven.Core
 
 
 	/// <remarks/>
-	[System.Xml.Serialization.XmlRootAttribute(Namespace = "http://schemas.example/aom", IsNullable = true)]
+	[System.Xml.Serialization.XmlRootAttribute(Namespace = "http://naven.example/aom", IsNullable = true)]
 	[System.CodeDom.Compiler.GeneratedCodeAttribute("Xsd2Code", "3.0.0.28688")]
-	[System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://schemas.example/aom")]
+	[System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://naven.example/aom")]
 	public class CompileGoalGenerated : Goal, INotifyPropertyChanged {
 		public event PropertyChangedEventHandler PropertyChanged;
 
@@ -22,9 +22,9 @@ namespace Naven.Core
 		}
 	}
 	
-	[System.Xml.Serialization.XmlRootAttribute(Namespace = "http://schemas.example/aom", IsNullable = true)]
+	[System.Xml.Serialization.XmlRootAttribute(Namespace = "http://naven.example/aom", IsNullable = true)]
 	[System.CodeDom.Compiler.GeneratedCodeAttribute("Xsd2Code", "3.0.0.28688")]
-	[System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://schemas.example/aom")]
+	[System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://naven.example/aom")]
 	public class CompileGoal : CompileGoalGenerated
 	{
 		public CompileGoal()

@@ -6,10 +6,10 @@ namespace Naven.Core
 
 	/// <remarks/>
 	[System.Xml.Serialization.XmlIncludeAttribute(typeof(TestGoal))]
-	[System.Xml.Serialization.XmlRootAttribute(Namespace = "http://schemas.example/aom", IsNullable = true)]
+	[System.Xml.Serialization.XmlRootAttribute(Namespace = "http://naven.example/aom", IsNullable = true)]
 	[System.Xml.Serialization.XmlIncludeAttribute(typeof(CompileGoal))]
 	[System.CodeDom.Compiler.GeneratedCodeAttribute("Xsd2Code", "3.0.0.28688")]
-	[System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://schemas.example/aom")]
+	[System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://naven.example/aom")]
 	public class GoalGenerated : INotifyPropertyChanged {
 		public event PropertyChangedEventHandler PropertyChanged;
 
@@ -23,9 +23,9 @@ namespace Naven.Core
 		}
 	}
 	
-	[System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://schemas.example/aom")]
+	[System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://naven.example/aom")]
 	[System.CodeDom.Compiler.GeneratedCodeAttribute("Xsd2Code", "3.0.0.28688")]
-	[System.Xml.Serialization.XmlRootAttribute(Namespace = "http://schemas.example/aom", IsNullable = true)]
+	[System.Xml.Serialization.XmlRootAttribute(Namespace = "http://naven.example/aom", IsNullable = true)]
 	[System.Xml.Serialization.XmlIncludeAttribute(typeof(TestGoal))]
 	[System.Xml.Serialization.XmlIncludeAttribute(typeof(CompileGoal))]
 	public class Goal : GoalGenerated

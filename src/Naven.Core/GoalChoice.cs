@@ -9,8 +9,8 @@ namespace Naven.Core
 
 	/// <remarks/>
 	[System.CodeDom.Compiler.GeneratedCodeAttribute("Xsd2Code", "3.0.0.28688")]
-	[System.Xml.Serialization.XmlRootAttribute(Namespace = "http://schemas.example/aom", IsNullable = true)]
-	[System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://schemas.example/aom")]
+	[System.Xml.Serialization.XmlRootAttribute(Namespace = "http://naven.example/aom", IsNullable = true)]
+	[System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://naven.example/aom")]
 	public class GoalChoiceGenerated : INotifyPropertyChanged {
 		private List<Goal> itemsField;
 

@@ -7,9 +7,9 @@ namespace Naven.Core
 	#region Phase
 
 	/// <remarks/>
-	[System.Xml.Serialization.XmlRootAttribute(Namespace = "http://schemas.example/aom", IsNullable = true)]
+	[System.Xml.Serialization.XmlRootAttribute(Namespace = "http://naven.example/aom", IsNullable = true)]
 	[System.CodeDom.Compiler.GeneratedCodeAttribute("Xsd2Code", "3.0.0.28688")]
-	[System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://schemas.example/aom")]
+	[System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://naven.example/aom")]
 	public class PhaseGenerated : INotifyPropertyChanged {
 		private List<XmlElement> anyField;
 
@@ -45,8 +45,8 @@ namespace Naven.Core
 	}
 	
 	[System.CodeDom.Compiler.GeneratedCodeAttribute("Xsd2Code", "3.0.0.28688")]
-	[System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://schemas.example/aom")]
-	[System.Xml.Serialization.XmlRootAttribute(Namespace = "http://schemas.example/aom", IsNullable = true)]
+	[System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://naven.example/aom")]
+	[System.Xml.Serialization.XmlRootAttribute(Namespace = "http://naven.example/aom", IsNullable = true)]
 	public class Phase : PhaseGenerated
 	{
 		public Phase() {
