@@ -1,43 +1,28 @@
 namespace Naven.Core
 {
-    using System;
-    using System.ComponentModel;
-
-    [Serializable()]
-    [System.Xml.Serialization.XmlType(Namespace="http://naven.example/aom")]
     [System.Xml.Serialization.XmlRoot(Namespace="http://naven.example/aom", IsNullable=true)]
+    [System.Xml.Serialization.XmlType(Namespace="http://naven.example/aom")]
     [System.CodeDom.Compiler.GeneratedCode("Xsd2Code", "3.0.0.28688")]
-    public class TestReportsGenerated : INotifyPropertyChanged
+    public class TestReports : TestReportsGenerated
     {
-        private string baseFolderField;
+        private string _currentBaseFolder;
 
-        [System.Xml.Serialization.XmlAttributeAttribute()]
-        public virtual string BaseFolder {
-            get {
-                return this.baseFolderField;
-            }
-            set {
-                if ((this.baseFolderField != null)) {
-                    if ((this.baseFolderField.Equals(value) != true)) {
-                        this.baseFolderField = value;
-                        this.OnPropertyChanged("BaseFolder");
-                    }
-                }
-                else {
-                    this.baseFolderField = value;
-                    this.OnPropertyChanged("BaseFolder");
-                }
-            }
+        private bool _variableTestsReportsFolder;
+        public bool VariableTestsReportsFolder { get => _variableTestsReportsFolder; set => _variableTestsReportsFolder = value; }
+
+        public string CurrentBaseFolder {
+            get { return _currentBaseFolder; }
         }
 
-        [field: System.NonSerializedAttribute()]
-        public event PropertyChangedEventHandler PropertyChanged;
-
-        public virtual void OnPropertyChanged(string info)
-        {
-            PropertyChangedEventHandler handler = this.PropertyChanged;
-            if ((handler != null)) {
-                handler(this, new PropertyChangedEventArgs(info));
+        public void Initialize()
+        {            
+            if (this.VariableTestsReportsFolder)
+            {
+                _currentBaseFolder = System.IO.Path.Combine(this.BaseFolder, System.DateTime.Now.ToString("yyyy_MM_dd-HH_mm_ss"));
+            }
+            else
+            {
+                _currentBaseFolder = this.BaseFolder;
             }
         }
     }
